@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// The in-game GUI, on the object tagged "Ingamegui".
+/// </summary>
+public class IngameGui : MonoBehaviour
+{
+}
