@@ -1,0 +1,62 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Builds one level's objects in code, as the scene would, with the game's scripts wired.
+/// </summary>
+public class Level
+{
+	public GameObject Guide, Entry, Player, Gui, CombatBtns, WeaponBtns, Countdown;
+	public GameObject[] Weapons;
+
+	public Level(int level_no, int weapon_no)
+	{
+		GameObject.live.Clear();
+		Time.time = 0f;
+		PlayerCombat.Is_Robot_Online = false;
+		Control_Switcher.current_Controles = 1;
+		game_data.Instance.level_no = level_no;
+		game_data.Instance.ist_weapon_no = weapon_no;
+
+		Player = new GameObject("Player") { tag = "Player" };
+		Player.AddComponent<Collider>();
+		Player.AddComponent<AudioSource>();
+		weapon_equip equip = Player.AddComponent<weapon_equip>();
+		equip.weapons_obj = Weapons = new[] { new GameObject("Sword"), new GameObject("Gun") };
+		equip.PlayerVoiceNotes = new[] { new AudioClip { name = "Here I go" }, new AudioClip { name = "Wave over" } };
+		Player.SetActive(false);
+		new GameObject("Hero") { tag = "evs" }.AddComponent<PlayerCombat>().Player = Player;
+
+		Guide = new GameObject("Guide");
+		Guide.AddComponent<AudioSource>();
+		move_towards guide = Guide.AddComponent<move_towards>();
+		guide.speed = 4f;
+		Vector3[] path = { new Vector3(-12f, 6f, 1f), new Vector3(-8f, 6f, 1f), new Vector3(-4f, 3f, 1f), new Vector3(2f, 3f, 1f) };
+		guide.position_array = System.Array.ConvertAll(path, p => new GameObject("Waypoint") { transform = { position = p } }.transform);
+		Guide.transform.position = path[0];
+		guide.EntryPlayer = Entry = new GameObject("EntryPlayer");
+		Entry.AddComponent<Animator>();
+		Entry.AddComponent<PlayerEntry>();
+		Entry.transform.position = path[0] - new Vector3(0f, 1f, 0f);
+		Entry.transform.parent = Guide.transform;
+
+		Gui = new GameObject("IngameGui") { tag = "Ingamegui" };
+		Gui.AddComponent<IngameGui>();
+		Control_Switcher switcher = Gui.AddComponent<Control_Switcher>();
+		switcher.CombatBtns = CombatBtns = new GameObject("CombatBtns");
+		switcher.WeaponBtns = WeaponBtns = new GameObject("WeaponBtns");
+		Countdown = new GameObject("HurricaneTime");
+		Countdown.AddComponent<Time_Controller_Robot>().Hurricane_Time = Countdown.AddComponent<Text>();
+	}
+
+	/// <summary>
+	/// Plays frames of 0.25 s for that many seconds.
+	/// </summary>
+	public void Play(float seconds)
+	{
+		for (float t = 0f; t < seconds; t += 0.25f)
+			GameObject.PlayFrame(0.25f);
+	}
+
+	public static bool IsLive(GameObject obj) => GameObject.live.Contains(obj);
+}
