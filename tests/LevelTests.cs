@@ -1,0 +1,96 @@
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+// The scripts keep static state, so the tests play one level at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class LevelTests
+{
+	static Level Entered(int weapon_no)
+	{
+		Level level = new Level(1, weapon_no);
+		level.Play(5f);
+		level.Entry.SendMessage("Instantiate_Player");
+		level.Play(0.25f);
+		return level;
+	}
+
+	[Fact]
+	public void GuideWalksInAndDropsTheEntryModelButNotFromLevel4()
+	{
+		Level level = new Level(1, 0);
+		level.Play(0.75f);
+		Assert.False(level.Guide.GetComponent<AudioSource>().isPlaying);
+		level.Play(0.25f);
+		Assert.True(level.Guide.GetComponent<AudioSource>().isPlaying);
+		Assert.Empty(level.Entry.GetComponent<Animator>().triggers);
+		level.Play(4f);
+		Assert.Equal(new[] { "MakeEntry" }, level.Entry.GetComponent<Animator>().triggers);
+		Assert.Null(level.Entry.transform.parent);
+		Assert.Equal(new Vector3(2f, 0f, 1f), level.Entry.transform.position);
+		Assert.False(Level.IsLive(level.Guide));
+		level = new Level(4, 0);
+		level.Play(0.25f);
+		Assert.False(Level.IsLive(level.Guide));
+	}
+
+	[Fact]
+	public void EntryShowsThePlayerWhereTheModelWasDropped()
+	{
+		Level level = Entered(0);
+		Assert.True(level.Player.activeSelf);
+		Assert.Equal(new Vector3(2f, 0f, 1f), level.Player.transform.position);
+		Assert.Equal(new Vector3(0f, -90f, 0f), level.Player.transform.eulerAngles);
+		Assert.False(Level.IsLive(level.Entry));
+	}
+
+	[Fact]
+	public void SwitchControlesTogglesBothWaysAndIgnoresOtherValues()
+	{
+		Level level = new Level(1, 0);
+		level.Play(0.25f);
+		Control_Switcher switcher = level.Gui.GetComponent<Control_Switcher>();
+		switcher.switch_Controles();
+		Assert.False(level.CombatBtns.activeSelf);
+		Assert.True(level.WeaponBtns.activeSelf);
+		switcher.switch_Controles();
+		Assert.True(level.CombatBtns.activeSelf);
+		Assert.False(level.WeaponBtns.activeSelf);
+		Control_Switcher.current_Controles = 3;
+		switcher.switch_Controles();
+		Assert.True(level.CombatBtns.activeSelf);
+		Assert.Equal(3, Control_Switcher.current_Controles);
+	}
+
+	[Fact]
+	public void CountdownShowsSecondsLeftClearsAtZeroAndRestartsWhenReEnabled()
+	{
+		Level level = new Level(1, 0);
+		level.Play(0.25f);
+		Text text = level.Countdown.GetComponent<Text>();
+		level.Countdown.GetComponent<Time_Controller_Robot>().Start_Work();
+		level.Play(5.25f);
+		Assert.Equal("7", text.text);
+		level.Play(6.75f);
+		Assert.Equal(string.Empty, text.text);
+		level.Countdown.GetComponent<Time_Controller_Robot>().Start_Work();
+		level.Play(5.25f);
+		level.Countdown.SetActive(false);
+		level.Countdown.SetActive(true);
+		level.Play(0.25f);
+		Assert.Equal("12", text.text);
+	}
+
+	[Fact]
+	public void WeaponEquipHidesEveryWeaponThenShowsAndHidesTheChosenOne()
+	{
+		Level level = Entered(1);
+		Assert.All(level.Weapons, w => Assert.False(w.activeSelf));
+		level.Player.SendMessage("Show_Weapon");
+		Assert.False(level.Weapons[0].activeSelf);
+		Assert.True(level.Weapons[1].activeSelf);
+		level.Player.SendMessage("Hide_Weapon");
+		Assert.False(level.Weapons[1].activeSelf);
+	}
+}
