@@ -1,18 +1,15 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-/// <summary>
-/// Builds one level's objects in code, as the scene would, with the game's scripts wired.
-/// </summary>
+// Builds one level's objects in code, as the scene would, with the game's scripts wired.
 public class Level
 {
-	public GameObject Guide, Entry, Player, Gui, CombatBtns, WeaponBtns, Countdown;
+	public GameObject Guide, Entry, Player, Gui, CombatBtns, WeaponBtns, Countdown, Robot, LifeBar, Pickup;
 	public GameObject[] Weapons;
 
 	public Level(int level_no, int weapon_no)
 	{
 		GameObject.live.Clear();
-		Time.time = 0f;
 		PlayerCombat.Is_Robot_Online = false;
 		Control_Switcher.current_Controles = 1;
 		game_data.Instance.level_no = level_no;
@@ -25,7 +22,11 @@ public class Level
 		equip.weapons_obj = Weapons = new[] { new GameObject("Sword"), new GameObject("Gun") };
 		equip.PlayerVoiceNotes = new[] { new AudioClip { name = "Here I go" }, new AudioClip { name = "Wave over" } };
 		Player.SetActive(false);
-		new GameObject("Hero") { tag = "evs" }.AddComponent<PlayerCombat>().Player = Player;
+		Robot = new GameObject("Robot");
+		Robot.SetActive(false);
+		PlayerCombat hero = new GameObject("Hero") { tag = "evs" }.AddComponent<PlayerCombat>();
+		hero.Player = Player;
+		hero.Robot = Robot;
 
 		Guide = new GameObject("Guide");
 		Guide.AddComponent<AudioSource>();
@@ -37,21 +38,32 @@ public class Level
 		guide.EntryPlayer = Entry = new GameObject("EntryPlayer");
 		Entry.AddComponent<Animator>();
 		Entry.AddComponent<PlayerEntry>();
-		Entry.transform.position = path[0] - new Vector3(0f, 1f, 0f);
+		Entry.transform.position = path[0];
 		Entry.transform.parent = Guide.transform;
 
 		Gui = new GameObject("IngameGui") { tag = "Ingamegui" };
-		Gui.AddComponent<IngameGui>();
+		LifeBar = new GameObject("RobotLifeBar");
+		LifeBar.SetActive(false);
+		Gui.AddComponent<IngameGui>().LifeBar = LifeBar;
 		Control_Switcher switcher = Gui.AddComponent<Control_Switcher>();
 		switcher.CombatBtns = CombatBtns = new GameObject("CombatBtns");
 		switcher.WeaponBtns = WeaponBtns = new GameObject("WeaponBtns");
 		Countdown = new GameObject("HurricaneTime");
 		Countdown.AddComponent<Time_Controller_Robot>().Hurricane_Time = Countdown.AddComponent<Text>();
+		Pickup = new GameObject("RobotPickup");
+		Pickup.AddComponent<PlayerSwitcher>();
 	}
 
-	/// <summary>
-	/// Plays frames of 0.25 s for that many seconds.
-	/// </summary>
+	// Plays the guide's flight, then the end of the entry animation, as its event would.
+	public Level Enter()
+	{
+		Play(5f);
+		Entry.SendMessage("Instantiate_Player");
+		Play(0.25f);
+		return this;
+	}
+
+	// Plays frames of 0.25 s for that many seconds.
 	public void Play(float seconds)
 	{
 		for (float t = 0f; t < seconds; t += 0.25f)

@@ -10,10 +10,7 @@ public static class Program
 		Say("1 s, guide's audio on " + level.Guide.GetComponent<AudioSource>().isPlaying);
 		if (!Level.IsLive(level.Guide))
 			return;
-		level.Play(4f);
-		Say("5 s, entry model dropped at " + level.Entry.transform.position);
-		level.Entry.SendMessage("Instantiate_Player");
-		level.Play(0.25f);
+		level.Enter();
 		Say("Entry ended, player at " + level.Player.transform.position);
 		level.Player.SendMessage("Show_Weapon");
 		Say("Show_Weapon");
@@ -21,9 +18,15 @@ public static class Program
 		Say("Hide_Weapon");
 		level.Gui.GetComponent<Control_Switcher>().switch_Controles();
 		Say("switch_Controles");
+		level.Gui.GetComponent<Control_Switcher>().switch_Controles();
+		Say("switch_Controles");
 		level.Countdown.GetComponent<Time_Controller_Robot>().Start_Work();
 		level.Play(5.25f);
 		Say("Start_Work and 5.25 s, hurricane time " + level.Countdown.GetComponent<UnityEngine.UI.Text>().text);
+		level.Pickup.GetComponent<PlayerSwitcher>().OnTriggerEnter(level.Player.GetComponent<Collider>());
+		Say("Player walks into the pickup, robot at " + level.Robot.transform.position);
+		level.Play(0.25f);
+		Say("Next frame");
 	}
 
 	// One line a step, with the level's shown objects.

@@ -5,4 +5,10 @@ using UnityEngine;
 /// </summary>
 public class IngameGui : MonoBehaviour
 {
+	public GameObject LifeBar;
+
+	public void Robot_Life_Bar()
+	{
+		LifeBar.SetActive(true);
+	}
 }

@@ -3,7 +3,7 @@ using UnityEngine;
 public class PlayerCombat : MonoBehaviour
 {
 	public static bool Is_Robot_Online = false;
-	public GameObject Player;
+	public GameObject Player, Robot;
 
 	/// <summary>
 	/// Shows the player where the entry model stands.
@@ -13,5 +13,17 @@ public class PlayerCombat : MonoBehaviour
 		Player.transform.position = entry.position;
 		Player.transform.eulerAngles = entry.eulerAngles;
 		Player.SetActive(true);
+	}
+
+	/// <summary>
+	/// The robot takes the player's place and comes online.
+	/// </summary>
+	public void Instantiate_Robot_Hero(GameObject player)
+	{
+		Robot.transform.position = player.transform.position;
+		Robot.transform.eulerAngles = player.transform.eulerAngles;
+		Robot.SetActive(true);
+		player.SetActive(false);
+		Is_Robot_Online = true;
 	}
 }

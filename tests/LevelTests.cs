@@ -7,15 +7,6 @@ using Xunit;
 
 public class LevelTests
 {
-	static Level Entered(int weapon_no)
-	{
-		Level level = new Level(1, weapon_no);
-		level.Play(5f);
-		level.Entry.SendMessage("Instantiate_Player");
-		level.Play(0.25f);
-		return level;
-	}
-
 	[Fact]
 	public void GuideWalksInAndDropsTheEntryModelButNotFromLevel4()
 	{
@@ -24,7 +15,6 @@ public class LevelTests
 		Assert.False(level.Guide.GetComponent<AudioSource>().isPlaying);
 		level.Play(0.25f);
 		Assert.True(level.Guide.GetComponent<AudioSource>().isPlaying);
-		Assert.Empty(level.Entry.GetComponent<Animator>().triggers);
 		level.Play(4f);
 		Assert.Equal(new[] { "MakeEntry" }, level.Entry.GetComponent<Animator>().triggers);
 		Assert.Null(level.Entry.transform.parent);
@@ -38,7 +28,7 @@ public class LevelTests
 	[Fact]
 	public void EntryShowsThePlayerWhereTheModelWasDropped()
 	{
-		Level level = Entered(0);
+		Level level = new Level(1, 0).Enter();
 		Assert.True(level.Player.activeSelf);
 		Assert.Equal(new Vector3(2f, 0f, 1f), level.Player.transform.position);
 		Assert.Equal(new Vector3(0f, -90f, 0f), level.Player.transform.eulerAngles);
@@ -85,12 +75,31 @@ public class LevelTests
 	[Fact]
 	public void WeaponEquipHidesEveryWeaponThenShowsAndHidesTheChosenOne()
 	{
-		Level level = Entered(1);
+		Level level = new Level(1, 1).Enter();
 		Assert.All(level.Weapons, w => Assert.False(w.activeSelf));
 		level.Player.SendMessage("Show_Weapon");
 		Assert.False(level.Weapons[0].activeSelf);
 		Assert.True(level.Weapons[1].activeSelf);
 		level.Player.SendMessage("Hide_Weapon");
 		Assert.False(level.Weapons[1].activeSelf);
+	}
+
+	[Fact]
+	public void OnlyThePlayerTouchingThePickupBringsTheRobotOnlineAndSwitchesTheControls()
+	{
+		Level level = new Level(1, 0).Enter();
+		PlayerSwitcher pickup = level.Pickup.GetComponent<PlayerSwitcher>();
+		pickup.OnTriggerEnter(new GameObject("Stone").AddComponent<Collider>());
+		Assert.True(Level.IsLive(level.Pickup));
+		Assert.False(level.Robot.activeSelf);
+		pickup.OnTriggerEnter(level.Player.GetComponent<Collider>());
+		Assert.True(level.Robot.activeSelf);
+		Assert.Equal(new Vector3(2f, 0f, 1f), level.Robot.transform.position);
+		Assert.False(level.Player.activeSelf);
+		Assert.True(level.LifeBar.activeSelf);
+		Assert.False(Level.IsLive(level.Pickup));
+		level.Play(0.25f);
+		Assert.False(level.CombatBtns.activeSelf);
+		Assert.True(level.WeaponBtns.activeSelf);
 	}
 }

@@ -106,7 +106,7 @@ namespace UnityEngine
 	{
 		Vector3 local;
 		Transform up;
-		public Vector3 eulerAngles, localScale = new Vector3(1f, 1f, 1f);
+		public Vector3 eulerAngles, localScale;
 
 		// A child's position follows its parent's; rotation and scale are not carried over.
 		public Vector3 position
