@@ -29,7 +29,6 @@ public static class Program
 		Say("Next frame");
 	}
 
-	// One line a step, with the level's shown objects.
 	static void Say(string step) =>
 		Console.WriteLine(step + " | shown: " + string.Join(", ", GameObject.live.FindAll(g => g.activeSelf).ConvertAll(g => g.name)));
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// The scripts keep static state, so the tests play one level at a time.
+// The scripts keep static state.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 public class LevelTests

@@ -1,4 +1,4 @@
-// A stand-in for the Unity engine: only the members that the scripts and the example call, and a frame driver.
+// A stand-in for the Unity engine: the members that the scripts call, and a frame driver.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,7 +10,7 @@ namespace UnityEngine
 	{
 		public string name;
 
-		// Removes the object from the level at once; the caller still runs to its end.
+		// Removes the object from the level at once.
 		public static void Destroy(Object obj) => GameObject.live.Remove(obj as GameObject);
 
 		public static Object FindObjectOfType(Type type) =>
@@ -54,7 +54,7 @@ namespace UnityEngine
 			return c;
 		}
 
-		// Calls the method on every script of the object; one that nobody receives is an error.
+		// Calls every script's method of that name; a message that none receives is an error.
 		public void SendMessage(string methodName, object value = null)
 		{
 			bool received = false;
@@ -108,7 +108,7 @@ namespace UnityEngine
 		Transform up;
 		public Vector3 eulerAngles, localScale;
 
-		// A child's position follows its parent's; rotation and scale are not carried over.
+		// Follows the parent's position only.
 		public Vector3 position
 		{
 			get => up == null ? local : up.position + local;
