@@ -16,6 +16,8 @@ public static class Program
 		Say("Show_Weapon");
 		level.Player.SendMessage("Hide_Weapon");
 		Say("Hide_Weapon");
+		level.Player.SendMessage("Player_Voice_WaveEnd");
+		Say("Wave ended, voice note " + level.Player.GetComponent<AudioSource>().playedOneShot.name);
 		level.Gui.GetComponent<Control_Switcher>().switch_Controles();
 		Say("switch_Controles");
 		level.Gui.GetComponent<Control_Switcher>().switch_Controles();

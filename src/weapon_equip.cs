@@ -35,5 +35,6 @@ public class weapon_equip : MonoBehaviour
 	{
 		// Integer Range excludes the maximum, giving 0 to Length minus 1.
 		int ran_num = Random.Range (0, PlayerVoiceNotes.Length);
+		m_audioSource.PlayOneShot (PlayerVoiceNotes [ran_num]);
 	}
 }

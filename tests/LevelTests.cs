@@ -73,7 +73,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void WeaponEquipHidesEveryWeaponThenShowsAndHidesTheChosenOne()
+	public void WeaponEquipHidesEveryWeaponShowsAndHidesTheChosenOneAndPlaysAVoiceNote()
 	{
 		Level level = new Level(1, 1).Enter();
 		Assert.All(level.Weapons, w => Assert.False(w.activeSelf));
@@ -82,6 +82,8 @@ public class LevelTests
 		Assert.True(level.Weapons[1].activeSelf);
 		level.Player.SendMessage("Hide_Weapon");
 		Assert.False(level.Weapons[1].activeSelf);
+		level.Player.SendMessage("Player_Voice_WaveEnd");
+		Assert.Contains(level.Player.GetComponent<AudioSource>().playedOneShot, level.Player.GetComponent<weapon_equip>().PlayerVoiceNotes);
 	}
 
 	[Fact]

@@ -197,8 +197,11 @@ namespace UnityEngine
 	public class AudioSource : Component
 	{
 		public bool enabled = true, isPlaying;
+		public AudioClip playedOneShot;
 
 		public void Play() => isPlaying = enabled;
+
+		public void PlayOneShot(AudioClip clip) => playedOneShot = clip;
 	}
 
 	public class AudioClip : Object
