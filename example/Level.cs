@@ -31,8 +31,8 @@ public class Level
 		Guide = new GameObject("Guide");
 		Guide.AddComponent<AudioSource>();
 		move_towards guide = Guide.AddComponent<move_towards>();
-		guide.speed = 4f;
-		Vector3[] path = { new Vector3(-12f, 6f, 1f), new Vector3(-8f, 6f, 1f), new Vector3(-4f, 3f, 1f), new Vector3(2f, 3f, 1f) };
+		guide.speed = 1f;
+		Vector3[] path = { new Vector3(-12f, 6f, 1f), new Vector3(-8f, 6f, 1f), new Vector3(-4f, 3f, 1f), new Vector3(2.5f, 3f, 1f) };
 		guide.position_array = System.Array.ConvertAll(path, p => new GameObject("Waypoint") { transform = { position = p } }.transform);
 		Guide.transform.position = path[0];
 		guide.EntryPlayer = Entry = new GameObject("EntryPlayer");
@@ -54,10 +54,10 @@ public class Level
 		Pickup.AddComponent<PlayerSwitcher>();
 	}
 
-	// Plays the guide's flight, then the end of the entry animation, as its event would.
+	// Plays the guide's flight, then the entry animation's end event.
 	public Level Enter()
 	{
-		Play(5f);
+		Play(16f);
 		Entry.SendMessage("Instantiate_Player");
 		Play(0.25f);
 		return this;

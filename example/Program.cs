@@ -6,8 +6,8 @@ public static class Program
 	public static void Main(string[] args)
 	{
 		Level level = new Level(int.Parse(args[0]), int.Parse(args[1]));
-		level.Play(1f);
-		Say("1 s, guide's audio on " + level.Guide.GetComponent<AudioSource>().isPlaying);
+		level.Play(4f);
+		Say("4 s, guide's audio plays " + level.Guide.GetComponent<AudioSource>().plays);
 		if (!Level.IsLive(level.Guide))
 			return;
 		level.Enter();

@@ -7,6 +7,8 @@ public class move_towards : MonoBehaviour {
     
     bool is_normal_moving = false;
 
+    bool entry_made;
+
     AudioSource AS;
 
     public Transform[] position_array;
@@ -44,13 +46,14 @@ public class move_towards : MonoBehaviour {
 
             // The 0.5 trigger radius is wider than the 0.2 arrival radius, so these checks run
             // during the approach, before the count moves on.
-            if (position_counter == 1 && distance <= 0.5f)
+            if (position_counter == 1 && distance <= 0.5f && !AS.enabled)
             {
                 AS.enabled = true;
                 AS.Play();
             }
-             if (position_counter == 3 && distance <= 0.5f)
+             if (position_counter == 3 && distance <= 0.5f && !entry_made)
             {
+                entry_made = true;
                 EntryPlayer.SendMessage("MakeEntry");
             }
 

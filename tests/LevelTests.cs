@@ -11,11 +11,11 @@ public class LevelTests
 	public void GuideWalksInAndDropsTheEntryModelButNotFromLevel4()
 	{
 		Level level = new Level(1, 0);
+		level.Play(3.25f);
+		Assert.Equal(0, level.Guide.GetComponent<AudioSource>().plays);
 		level.Play(0.75f);
-		Assert.False(level.Guide.GetComponent<AudioSource>().isPlaying);
-		level.Play(0.25f);
-		Assert.True(level.Guide.GetComponent<AudioSource>().isPlaying);
-		level.Play(4f);
+		Assert.Equal(1, level.Guide.GetComponent<AudioSource>().plays);
+		level.Play(12f);
 		Assert.Equal(new[] { "MakeEntry" }, level.Entry.GetComponent<Animator>().triggers);
 		Assert.Null(level.Entry.transform.parent);
 		Assert.Equal(new Vector3(2f, 0f, 1f), level.Entry.transform.position);

@@ -54,7 +54,7 @@ namespace UnityEngine
 			return c;
 		}
 
-		// Calls every script's method of that name; a message that none receives is an error.
+		// A message that no script receives is an error.
 		public void SendMessage(string methodName, object value = null)
 		{
 			bool received = false;
@@ -196,10 +196,11 @@ namespace UnityEngine
 
 	public class AudioSource : Component
 	{
-		public bool enabled = true, isPlaying;
+		public bool enabled = true;
+		public int plays;
 		public AudioClip playedOneShot;
 
-		public void Play() => isPlaying = enabled;
+		public void Play() => plays++;
 
 		public void PlayOneShot(AudioClip clip) => playedOneShot = clip;
 	}
