@@ -39,8 +39,7 @@ public class Time_Controller_Robot : MonoBehaviour
 			total_time = end_time - Time.time;
 			time_change_at  = time_change_at - 1f;
 
-			int timerRounded = Mathf.RoundToInt(total_time);
-			Hurricane_Time.text = string.Empty + Mathf.RoundToInt(total_time);
+			Hurricane_Time.text = Mathf.RoundToInt(total_time).ToString();
 			if (total_time <= 0f) 
 			{
 				time_finished();
