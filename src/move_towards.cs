@@ -15,7 +15,7 @@ public class move_towards : MonoBehaviour {
 
     int position_counter;
 
-    Transform pos_1;
+    Transform target;
 
     // Use this for initialization
     void Start()
@@ -81,7 +81,7 @@ public class move_towards : MonoBehaviour {
         if(position_counter==position_array.Length)
         {
             position_counter = 1;
-            pos_1 = position_array[position_counter];
+            target = position_array[position_counter];
            
         }
         else
@@ -89,7 +89,7 @@ public class move_towards : MonoBehaviour {
           
             // From the starting count of zero this stores element 0 but moves the count to 1, so
             // Update first heads for element 1.
-            pos_1 = position_array[position_counter];
+            target = position_array[position_counter];
             position_counter++;
         }
         is_normal_moving = true;   
